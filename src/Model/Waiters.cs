@@ -1,0 +1,23 @@
+using System.ComponentModel.DataAnnotations;
+
+namespace Restuarent_REST_APIs.Model
+{
+    public class Waiters
+    {
+        [Key]
+        public int id { get; set; }
+
+        [Required]
+        [MaxLength(100)]
+        public string Name { get; set; }
+
+        [Required]
+        [MaxLength(100)]
+        public string UserName { get; set; }
+
+        [Required]
+        public string Password { get; set; }
+        [Required]
+        public string token { get; set; }
+    }
+}

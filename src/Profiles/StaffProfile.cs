@@ -1,0 +1,14 @@
+using AutoMapper;
+using Restuarent_REST_APIs.Dto.ReadDto;
+using Restuarent_REST_APIs.Model;
+
+namespace Restuarent_REST_APIs.Profiles
+{
+    public class StaffProfile : Profile
+    {
+        public StaffProfile()
+        {
+            CreateMap<Staff,StaffReadDto>();
+        }
+    }
+}
