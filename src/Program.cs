@@ -55,6 +55,10 @@ builder.Services.AddScoped<Ishift, SqlShiftRepo>();
 builder.Services.AddScoped<Iappsettings, SqlAppsettingRepo>();
 
 var app = builder.Build();
+using (var scope = app.Services.CreateScope())
+{
+    scope.ServiceProvider.GetRequiredService<DbTables>().Database.EnsureCreated();
+}
 
 
 if (app.Environment.IsDevelopment())

@@ -1,0 +1,20 @@
+using System.ComponentModel.DataAnnotations;
+
+namespace Restuarent_REST_APIs.Dto.UpdateDto
+{
+    public class WaitersUpdateDto
+    {
+        [Required]
+        [MaxLength(100)]
+        public string Name { get; set; }
+
+        [Required]
+        [MaxLength(100)]
+        public string UserName { get; set; }
+
+        [Required]
+        public string Password { get; set; }
+        [Required]
+        public string token { get; set; }
+    }
+}
