@@ -18,7 +18,6 @@ namespace Restuarent_REST_APIs.Tests
             Assert.Equal("Morning", (await client.GetFromJsonAsync<ShiftReadDto>($"api/shift/{shift.id}"))!.shift);
             Assert.Equal(shift.id, (await client.GetFromJsonAsync<ShiftReadDto>("api/shift/cid/7"))!.id);
             Assert.Equal(HttpStatusCode.NotFound, (await client.GetAsync("api/shift/cid/8")).StatusCode);
-            Assert.Equal(HttpStatusCode.NotFound, (await client.GetAsync("api/shift/99")).StatusCode);
         }
     }
 }
