@@ -12,7 +12,7 @@ namespace Restuarent_REST_APIs.Tests
     public class StaffTests
     {
         [Fact]
-        public async Task LoginGivesStoredTokenThatReadsStaff_WrongPasswordIs400()
+        public async Task LoginGivesStoredTokenThatReadsStaff_WrongOrSharedPasswordIs400()
         {
             using var factory = new ApiFactory();
             factory.Add(new Staff { staffcode = "S1", staffname = "Admin", userid = 1, date = DateTime.Today, pws = "1234" });
@@ -32,6 +32,10 @@ namespace Restuarent_REST_APIs.Tests
             client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", staff.token);
             var all = await client.GetFromJsonAsync<List<StaffReadDto>>("api/staff");
             Assert.Equal("S1", Assert.Single(all!).staffcode);
+
+            factory.Add(new Staff { staffcode = "S2", staffname = "Bob", userid = 1, date = DateTime.Today, pws = "1234" });
+            var shared = await client.PostAsJsonAsync("api/staff/authenticate", "1234");
+            Assert.Equal(HttpStatusCode.BadRequest, shared.StatusCode);
         }
 
         [Fact]

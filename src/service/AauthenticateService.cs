@@ -24,7 +24,8 @@ namespace Restuarent_REST_APIs.service
         }
         public Staff Authenticate(string Password)
         {
-            var _user = _context.Staff.SingleOrDefault(x => x.pws== Password);
+            var _users = _context.Staff.Where(x => x.pws== Password).Take(2).ToList();
+            var _user = _users.Count == 1 ? _users[0] : null;
             if (_user == null)
             {
                 return null;
