@@ -36,11 +36,11 @@ namespace Restuarent_REST_APIs.service
                 var Key = Encoding.ASCII.GetBytes(_appSettings.Key);
                 var Tokendescriptor = new SecurityTokenDescriptor
                 {
-                    Subject = new System.Security.Claims.ClaimsIdentity(new Claim[]
+                    Subject = new ClaimsIdentity(new Claim[]
                     {
-                        new Claim("http://schemas.xmlsoap.org/ws/2005/05/identity/claims/name",_user.staffcode.ToString()), 
+                        new Claim(ClaimTypes.Name,_user.staffcode), 
                         new Claim(ClaimTypes.Role,"user"),
-                        new Claim("http://schemas.microsoft.com/ws/2008/06/identity/claims/version","1.0")
+                        new Claim(ClaimTypes.Version,"1.0")
                     }),
                     Expires = DateTime.UtcNow.AddDays(2),
                     SigningCredentials = new SigningCredentials(new SymmetricSecurityKey(Key), SecurityAlgorithms.HmacSha256Signature)
